@@ -1910,6 +1910,9 @@ namespace Monitor
 
         private void uxEditBox_Validating(object sender, CancelEventArgs e)
         {
+            // Mono validates the hidden box too when the form closes, with no edit in progress.
+            if (!this.uxEditBox.Visible) return;
+
             object[] tag = (object[])uxEditBox.Tag;
             ListViewItem item = (ListViewItem)tag[0];
             int subItemIndex = (int)tag[1];

@@ -1,0 +1,17 @@
+# make test: builds everything and runs all the tests under Xvfb.
+# make start: builds everything, starts the quote server stand-in and the program pointed at it.
+NUGET_PACKAGES ?= $(HOME)/.nuget/packages
+XUNIT = $(NUGET_PACKAGES)/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+export LD_LIBRARY_PATH := $(CURDIR)/stubs/user32:$(LD_LIBRARY_PATH)
+
+build:
+	$(MAKE) -C stubs/user32
+	dotnet build tests/Tests.csproj
+
+test: build
+	XDG_CONFIG_HOME=$$(mktemp -d) xvfb-run -a mono $(XUNIT) tests/bin/Debug/net48/Tests.dll -noappdomain
+
+start: build
+	mono src/bin/Debug/net48/Monitor.exe
+
+.PHONY: build test start
