@@ -11,7 +11,10 @@ build:
 test: build
 	XDG_CONFIG_HOME=$$(mktemp -d) xvfb-run -a mono $(XUNIT) tests/bin/Debug/net48/Tests.dll -noappdomain
 
+PORT ?= 8181
+
 start: build
-	mono src/bin/Debug/net48/Monitor.exe
+	mono stubs/QuoteServer/bin/Debug/net48/QuoteServer.exe $(PORT) & server=$$!; sleep 1; \
+	http_proxy=http://127.0.0.1:$(PORT) mono src/bin/Debug/net48/Monitor.exe; kill $$server
 
 .PHONY: build test start
