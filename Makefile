@@ -8,8 +8,14 @@ build:
 	$(MAKE) -C stubs/user32
 	dotnet build tests/Tests.csproj
 
+RESULTS = tests/bin/results.xml
+
+# Mono sometimes aborts at exit after the runner has finished, while it stops leftover threads;
+# the results file then tells whether every test passed.
 test: build
-	XDG_CONFIG_HOME=$$(mktemp -d) xvfb-run -a mono $(XUNIT) tests/bin/Debug/net48/Tests.dll -noappdomain
+	rm -f $(RESULTS)
+	XDG_CONFIG_HOME=$$(mktemp -d) xvfb-run -a mono $(XUNIT) tests/bin/Debug/net48/Tests.dll -noappdomain -xml $(RESULTS) \
+	|| (grep -q '<assembly .* failed="0" .* errors="0"' $(RESULTS) && echo "all tests passed before Mono's exit failed")
 
 PORT ?= 8181
 
