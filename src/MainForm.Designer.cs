@@ -193,6 +193,8 @@ namespace Monitor
             this.uxStockName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.uxStockName.Name = "uxStockName";
             this.uxStockName.Size = new System.Drawing.Size(80, 34);
+            // Mono sizes a ToolStripTextBox by its text; the minimum keeps the designed width.
+            this.uxStockName.TextBox.MinimumSize = new System.Drawing.Size(80, 0);
             this.uxStockName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.uxStockName_KeyPress);
             // 
             // uxProfit
@@ -270,6 +272,7 @@ namespace Monitor
             this.uxAutomaticCostTextBox.Name = "uxAutomaticCostTextBox";
             this.uxAutomaticCostTextBox.ReadOnly = true;
             this.uxAutomaticCostTextBox.Size = new System.Drawing.Size(120, 22);
+            this.uxAutomaticCostTextBox.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
             this.uxAutomaticCostTextBox.Text = "0";
             // 
             // uxCost
@@ -281,6 +284,7 @@ namespace Monitor
             this.uxCost.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.uxCost.Name = "uxCost";
             this.uxCost.Size = new System.Drawing.Size(120, 22);
+            this.uxCost.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
             this.uxCost.Text = "0";
             this.uxCost.Visible = false;
             // 

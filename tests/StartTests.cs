@@ -21,6 +21,8 @@ namespace Monitor.Tests
             Assert.Equal(20, ((ListView)TestHelper.Get(form, "uxStocks")).Columns.Count);
             Assert.Equal(4, ((MenuStrip)TestHelper.Get(form, "menuStrip1")).Items.Count);
             Assert.Equal("KLSE Real-Time Monitor Version 0.03.4      Build 20070322", ((ToolStripItem)TestHelper.Get(form, "uxProgramInfo")).Text);
+            Assert.Equal(80, ((ToolStripItem)TestHelper.Get(form, "uxStockName")).Width);
+            Assert.Equal(120, ((ToolStripItem)TestHelper.Get(form, "uxAutomaticCostTextBox")).Width);
             ToolStripItem servers = (ToolStripItem)TestHelper.Get(form, "uxServers");
             Assert.True(TestHelper.Pump(10000, () => servers.ForeColor == Color.Red));
 
