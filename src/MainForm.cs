@@ -291,7 +291,17 @@ namespace Monitor
                 string getStockInfoSortByCodeUrl = string.Format("http://{0}/rtQuote.dll?GetStockSortByCode&From={1}&To={2}&SortDesc=0", this.serverName, index, index + 80);
 
                 WebRequest request = WebRequest.Create(getStockInfoSortByCodeUrl);
-                WebResponse response = request.GetResponse();
+                WebResponse response;
+
+                // An unreachable server ends the paging, and the codes read so far are added.
+                try
+                {
+                    response = request.GetResponse();
+                }
+                catch (WebException)
+                {
+                    break;
+                }
 
                 using (StreamReader stream = new StreamReader(response.GetResponseStream()))
                 {
@@ -325,7 +335,10 @@ namespace Monitor
         private void ClearAllStocks()
         {
             this.uxStocks.Items.Clear();
-            this.stocks.Clear();
+            lock (this)
+            {
+                this.stocks.Clear();
+            }
         }
 
         private void RemoveStocks()
@@ -560,7 +573,11 @@ namespace Monitor
                         // The indexer throws KeyNotFoundException when a code in the reply is no
                         // longer in the dictionary, for example after RemoveStocks ran since the
                         // snapshot. GetQuotes catches it, and the rest of that batch is skipped.
-                        StockData stockData = this.stocks[code];
+                        StockData stockData;
+                        lock (this)
+                        {
+                            stockData = this.stocks[code];
+                        }
                         stockData.Code = code;
                         stockData.Name = items[1].Trim();
                         stockData.Ref = Double.Parse(items[4]);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using QuoteServer;
 using Xunit;
@@ -164,17 +165,23 @@ namespace Monitor.Tests
         }
 
         [Fact]
-        public void UpdateStocksStopsAtACodeRemovedSinceTheSnapshot()
+        public void UpdateStocksWaitsForTheLockAndStopsAtACodeRemovedSinceTheSnapshot()
         {
             TypeStock("6305");
             Dictionary<string, StockData> data = (Dictionary<string, StockData>)TestHelper.Get(this.form, "stocks");
+            Exception error = null;
+            Thread worker = new Thread(() => error = Record.Exception(() => TestHelper.Call(this.form, "UpdateStocks", new string[] { "6305", "1950" }, 0, 2)));
             lock (this.form)
             {
                 data["6305"].Name = null;
-                Assert.Throws<KeyNotFoundException>(() => TestHelper.Call(this.form, "UpdateStocks", new string[] { "6305", "1950" }, 0, 2));
-                Assert.Equal("EMAS TECHNOLOGIES", data["6305"].Name);
-                Assert.Equal(6, data["6305"].QueuePrices.Length);
+                worker.Start();
+                Assert.False(worker.Join(1000));
+                Assert.Null(data["6305"].Name);
             }
+            worker.Join();
+            Assert.IsType<KeyNotFoundException>(error);
+            Assert.Equal("EMAS TECHNOLOGIES", data["6305"].Name);
+            Assert.Equal(6, data["6305"].QueuePrices.Length);
         }
 
         [Fact]

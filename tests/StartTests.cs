@@ -26,6 +26,10 @@ namespace Monitor.Tests
             ToolStripItem servers = (ToolStripItem)TestHelper.Get(form, "uxServers");
             Assert.True(TestHelper.Pump(10000, () => servers.ForeColor == Color.Red));
 
+            TestHelper.Click(form, "uxAddAllStocks");
+            Assert.Equal(0, ((ListView)TestHelper.Get(form, "uxStocks")).Items.Count);
+            Assert.Equal(Cursors.Default, form.Cursor);
+
             form.Close();
         }
 
