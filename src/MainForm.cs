@@ -29,13 +29,13 @@ namespace Monitor
         private Font font = new Font("Tahoma", 9, FontStyle.Bold);
         private Color oddColor = Color.FromArgb(250, 250, 255);
         private Color evenColor = Color.FromArgb(230, 228, 250);
-        private readonly string[] sep1 = { "--_BeginData_\r\n" };
-        private readonly char[] sep2 = { '|' };
+        private readonly string[] beginDataSeparator = { "--_BeginData_\r\n" };
+        private readonly char[] fieldSeparator = { '|' };
         /// <summary>
         /// This raw HTTP/1.1 request template is used only in compressed mode. {0} is the stock key
         /// and {1} the host, which HTTP/1.1 requires.
         /// </summary>
-        private const string request = "GET /rtQuote.dll?GetStockGeneral&c=1&Key={0} HTTP/1.1\r\nHost: {1}\r\n\r\n";
+        private const string requestTemplate = "GET /rtQuote.dll?GetStockGeneral&c=1&Key={0} HTTP/1.1\r\nHost: {1}\r\n\r\n";
         /// <summary>
         /// This is the pause between quote passes. Global settings or the options dialog can
         /// override it.
@@ -288,9 +288,9 @@ namespace Monitor
             {
                 // Neighbouring pages share their boundary index (0–80, 80–160). The dictionary
                 // absorbs any repeated code.
-                string getStockInfoSortByCodeUrl = string.Format("http://{0}/rtQuote.dll?GetStockSortByCode&From={1}&To={2}&SortDesc=0", this.serverName, index, index + 80);
+                string getStockSortByCodeUrl = string.Format("http://{0}/rtQuote.dll?GetStockSortByCode&From={1}&To={2}&SortDesc=0", this.serverName, index, index + 80);
 
-                WebRequest request = WebRequest.Create(getStockInfoSortByCodeUrl);
+                WebRequest request = WebRequest.Create(getStockSortByCodeUrl);
                 WebResponse response;
 
                 // An unreachable server ends the paging, and the codes read so far are added.
@@ -439,7 +439,7 @@ namespace Monitor
 
                 using (NetworkStream stream = tcp.GetStream())
                 {
-                    Byte[] req = Encoding.ASCII.GetBytes(string.Format(request, stock, this.serverName));
+                    Byte[] req = Encoding.ASCII.GetBytes(string.Format(requestTemplate, stock, this.serverName));
 
                     stream.Write(req, 0, req.Length);
 
@@ -458,7 +458,7 @@ namespace Monitor
 
             // Only the text after the first "--_BeginData_\r\n" marker is used, and its fields are
             // split on '|'.
-            string[] items = data.Split(sep1, StringSplitOptions.None)[1].Split(sep2);
+            string[] items = data.Split(beginDataSeparator, StringSplitOptions.None)[1].Split(fieldSeparator);
 
             stockData.Code = items[0].Trim();
             stockData.Name = items[1].Trim();
@@ -497,7 +497,7 @@ namespace Monitor
                 string data = webClient.DownloadString(this.getStockGeneralUrl + "0001");
                 // Split stops at 20 pieces, so anything past the twentieth field stays joined in
                 // the last piece. Key "0001" returns the market summary rather than a stock.
-                string[] items = data.Split(sep2, 20);
+                string[] items = data.Split(fieldSeparator, 20);
 
                 marketData.KLCI = Double.Parse(items[4]);
                 marketData.KLCIChange = Double.Parse(items[5]);
@@ -566,7 +566,7 @@ namespace Monitor
                 {
                     while ((line = stream.ReadLine()) != null && line != "--_EndData_")
                     {
-                        string[] items = line.Split(sep2);
+                        string[] items = line.Split(fieldSeparator);
 
                         string code = items[0].Trim();
 
@@ -1427,7 +1427,7 @@ namespace Monitor
             int index = 0;
             // There are 20 widths, one per column in storage order, and display order is reset to
             // match. This list must stay the same length as the column set.
-            foreach (string width in "71|68|56|44|56|56|44|56|58|58|36|52|56|56|67|52|72|64|77|66".Split(sep2))
+            foreach (string width in "71|68|56|44|56|56|44|56|58|58|36|52|56|56|67|52|72|64|77|66".Split(fieldSeparator))
             {
                 this.uxStocks.Columns[index].Width = Int32.Parse(width);
                 this.uxStocks.Columns[index].DisplayIndex = index;
@@ -1585,7 +1585,7 @@ namespace Monitor
                     ClearAllStocks();
 
                     int i = 0;
-                    foreach (string width in uiElement.GetAttribute("ColumnWidths").Split(sep2))
+                    foreach (string width in uiElement.GetAttribute("ColumnWidths").Split(fieldSeparator))
                     {
                         // Each saved width is applied by position. A list longer than the column
                         // count throws and fails the load.
@@ -1596,7 +1596,7 @@ namespace Monitor
                     if (uiElement.HasAttribute("ColumnDisplayIndices"))
                     {
                         i = 0;
-                        foreach (string index in uiElement.GetAttribute("ColumnDisplayIndices").Split(sep2))
+                        foreach (string index in uiElement.GetAttribute("ColumnDisplayIndices").Split(fieldSeparator))
                         {
                             this.uxStocks.Columns[i].DisplayIndex = int.Parse(index);
                             i++;
