@@ -484,7 +484,7 @@ namespace Monitor
             this.uxServers.Size = new System.Drawing.Size(96, 23);
             this.uxServers.Text = "   Server 1";
             this.uxServers.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.uxServers.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.uxServers_DropDownItemClicked_1);
+            this.uxServers.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.uxServers_DropDownItemClicked);
             // 
             // toolStripSeparator4
             // 

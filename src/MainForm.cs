@@ -1231,30 +1231,30 @@ namespace Monitor
 
             UpdateBuySellQueues();
 
-            double cost1 = 0;
+            double totalCost = 0;
             if (this.isAutomaticCost)
             {
-                cost1 = portfolioCost;
+                totalCost = portfolioCost;
             }
             else
             {
-                // TryParse sets cost1 to 0 when the manual text is not a number, so the profit
+                // TryParse sets totalCost to 0 when the manual text is not a number, so the profit
                 // then equals the whole portfolio value.
-                Double.TryParse(this.uxCost.Text, out cost1);
+                Double.TryParse(this.uxCost.Text, out totalCost);
             }
 
             this.uxValue.Text = portfolioValue.ToString("N2");
 
-            double profit1 = portfolioValue - cost1;
-            this.uxProfit.Text = profit1.ToString("N2");
+            double totalProfit = portfolioValue - totalCost;
+            this.uxProfit.Text = totalProfit.ToString("N2");
 
-            if (profit1 > 0)
+            if (totalProfit > 0)
             {
                 this.uxProfit.ForeColor = Color.Green;
             }
             else
             {
-                if (profit1 < 0)
+                if (totalProfit < 0)
                 {
                     this.uxProfit.ForeColor = Color.FromArgb(231, 12, 6);
                 }
@@ -1495,7 +1495,7 @@ namespace Monitor
                 label.ForeColor = Color.Black;
         }
 
-        private string GetIndexText1(IndexData indexData)
+        private string GetIndexText(IndexData indexData)
         {
             if (this.isShowingPercentage)
             {
@@ -1507,7 +1507,7 @@ namespace Monitor
             }
         }
 
-        private string GetIndexText2(IndexData indexData)
+        private string GetShanghaiIndexText(IndexData indexData)
         {
             if (this.isShowingPercentage)
             {
@@ -1521,15 +1521,15 @@ namespace Monitor
             }
         }
 
-        private void SetIndexLabel1(Label label, IndexData indexData)
+        private void SetIndexLabel(Label label, IndexData indexData)
         {
-            label.Text = GetIndexText1(indexData);
+            label.Text = GetIndexText(indexData);
             SetLabelColor(label, indexData.Change);
         }
 
-        private void SetIndexLabel2(Label label, IndexData indexData)
+        private void SetShanghaiIndexLabel(Label label, IndexData indexData)
         {
-            label.Text = GetIndexText2(indexData);
+            label.Text = GetShanghaiIndexText(indexData);
             SetLabelColor(label, indexData.Change);
         }
 
@@ -1539,13 +1539,13 @@ namespace Monitor
 
             this.uxIndicesTable.SuspendLayout();
 
-            SetIndexLabel1(this.uxDowJones, this.indices.DowJones);
-            SetIndexLabel1(this.uxNasdaq, this.indices.Nasdaq);
-            SetIndexLabel1(this.uxSp500, this.indices.SP500);
-            SetIndexLabel1(this.uxNikkei225, this.indices.Nikkei225);
-            SetIndexLabel1(this.uxHangSeng, this.indices.HangSeng);
-            SetIndexLabel1(this.uxStraitsTimes, this.indices.StraitsTimes);
-            SetIndexLabel2(this.uxShanghaiCi, this.indices.ShangHaiComposite);
+            SetIndexLabel(this.uxDowJones, this.indices.DowJones);
+            SetIndexLabel(this.uxNasdaq, this.indices.Nasdaq);
+            SetIndexLabel(this.uxSp500, this.indices.SP500);
+            SetIndexLabel(this.uxNikkei225, this.indices.Nikkei225);
+            SetIndexLabel(this.uxHangSeng, this.indices.HangSeng);
+            SetIndexLabel(this.uxStraitsTimes, this.indices.StraitsTimes);
+            SetShanghaiIndexLabel(this.uxShanghaiCi, this.indices.ShangHaiComposite);
 
             this.uxIndicesTable.ResumeLayout();
 
@@ -2029,7 +2029,7 @@ namespace Monitor
             }
         }
 
-        private void uxServers_DropDownItemClicked_1(object sender, ToolStripItemClickedEventArgs e)
+        private void uxServers_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             // This parses the label format "   Server N" set in the constructor (three leading
             // spaces). Menu labels are numbered from 1, while the index starts at 0.
