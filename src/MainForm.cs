@@ -44,7 +44,7 @@ namespace Monitor
 
         private bool isAutomaticCost = true;
 
-        private Keys hotKey = Keys.K | (Keys)0x80000;
+        private Keys hotKey = Keys.K | Utilities.WindowsModifierKey;
         private CurrenciesData currenciesData = new CurrenciesData();
         private Indices indices = new Indices();
         private CultureInfo cultureInfo = CultureInfo.InvariantCulture;
@@ -508,7 +508,7 @@ namespace Monitor
                 marketData.Time = items[12];
                 // The first field carries the "--_BeginMS_" marker in front of the up count, so
                 // the marker is removed before parsing.
-                marketData.Up = Int32.Parse(items[0].Replace("--_BeginMS_", "")); ;
+                marketData.Up = Int32.Parse(items[0].Replace("--_BeginMS_", ""));
                 marketData.Down = Int32.Parse(items[1]);
                 marketData.Unchanged = Int32.Parse(items[2]);
             }
@@ -774,9 +774,9 @@ namespace Monitor
 
                     if (items.Length >= 4)
                     {
-                        string className = items[0].Trim().ToUpper();
+                        string indexName = items[0].Trim().ToUpper();
 
-                        switch (className)
+                        switch (indexName)
                         {
                             case "SHANGHAI SE COMPOSITE IX":
                                 indices.ShangHaiComposite = GetIndexData(items, 1);
@@ -807,9 +807,9 @@ namespace Monitor
 
                     if (items.Length >= 4)
                     {
-                        string className = items[0].Trim().ToUpper();
+                        string indexName = items[0].Trim().ToUpper();
 
-                        switch (className)
+                        switch (indexName)
                         {
                             case "DOW JONES INDUS. AVG":
                                 indices.DowJones = GetIndexData(items, 1);
@@ -852,9 +852,9 @@ namespace Monitor
 
                     if (items.Length >= 7)
                     {
-                        string className = items[2].Trim().ToUpper();
+                        string indexName = items[2].Trim().ToUpper();
 
-                        switch (className)
+                        switch (indexName)
                         {
                             case "000001.SS":
                                 indices.ShangHaiComposite = GetIndexData(items, 4);
@@ -885,9 +885,9 @@ namespace Monitor
 
                     if (items.Length >= 7)
                     {
-                        string className = items[1].Trim().ToUpper();
+                        string indexName = items[1].Trim().ToUpper();
 
-                        switch (className)
+                        switch (indexName)
                         {
                             case "^DJI":
                                 indices.DowJones = GetIndexData(items, 3);
